@@ -1,0 +1,66 @@
+using System.Collections;
+using UnityEngine;
+
+public class Menu : MonoBehaviour
+{
+	private void Awake()
+	{
+		Menu.instance = this;
+	}
+
+	private void Start()
+	{
+		this.isMenu = false;
+		this.disMenu = false;
+	}
+
+	/// <summary>
+	/// After 0.34 seconds the slide halts and both request flags clear; at 1200 units per second
+	/// that is about 408 units of travel.
+	/// </summary>
+	private IEnumerator stop()
+	{
+		yield return new WaitForSeconds(0.34f);
+		Vector2 velocity = new Vector2(0f, 0f);
+		base.GetComponent<Rigidbody2D>().velocity = velocity;
+		this.isMenu = false;
+		this.disMenu = false;
+		yield break;
+	}
+
+	private void Update()
+	{
+		// While a flag stays set, a fresh stop coroutine starts every frame, and the first one to
+		// finish ends the slide.
+		if (this.isMenu)
+		{
+			Vector2 velocity = new Vector2(0f, -1200f);
+			base.GetComponent<Rigidbody2D>().velocity = velocity;
+			base.StartCoroutine(this.stop());
+		}
+		if (this.disMenu)
+		{
+			Vector2 velocity2 = new Vector2(0f, 1200f);
+			base.GetComponent<Rigidbody2D>().velocity = velocity2;
+			base.StartCoroutine(this.stop());
+		}
+		// On a win the panel snaps to a fixed spot; for red it is rotated 180 degrees so it faces
+		// the red player.
+		if (game.instance.BlueWin)
+		{
+			base.transform.position = new Vector2(550f, 1500f);
+			base.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
+		}
+		if (game.instance.RedWin)
+		{
+			base.transform.position = new Vector2(550f, 400f);
+			base.transform.rotation = Quaternion.Euler(0f, 0f, 180f);
+		}
+	}
+
+	public static Menu instance;
+
+	public bool isMenu;
+
+	public bool disMenu;
+}
