@@ -186,7 +186,7 @@ public class RedKing : MonoBehaviour
         {
             Instantiate(game.instance.explosion, transform.position, transform.rotation);
             Destroy(this.gameObject);
-            game.instance.BlueCount--;
+            game.instance.RedCount--;
             game.instance.BlueWin = true;
         }
         // The end flag refills red to 3 moves and frees every unit for its next turn.

@@ -19,6 +19,15 @@ namespace Tests
 
         public static void Wait(float seconds) => Runtime.Run(seconds);
 
+        /// <summary>The object's position, or throws if it is gone.</summary>
+        public static Vector3 At(string name) => (Find(name) ?? throw new ArgumentException(name + " is not in the scene")).transform.position;
+
+        public static void Near(float x, float y, string name)
+        {
+            Vector3 p = At(name);
+            Assert.True(Math.Abs(p.x - x) < 0.2f && Math.Abs(p.y - y) < 0.2f, $"{name} is at {p}, not near ({x}, {y})");
+        }
+
         /// <summary>From "Main", starts a battle and waits for "Game" to load.</summary>
         public static void Battle()
         {
