@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Same soldier rules; its pointer is its own, but it stops the first soldier's sword.
+/// Same soldier rules, paired with its own pointer and sword.
 /// </summary>
 public class BlueSodlier3 : MonoBehaviour
 {
@@ -42,8 +42,8 @@ public class BlueSodlier3 : MonoBehaviour
 			yield return new WaitForSeconds(moveTime);
 			Vector2 velocity = new Vector2(0f,0f);
 			GetComponent<Rigidbody2D>().velocity = velocity;
-			// Clears the sword of the first soldier's class, not a separate sword of its own.
-			BlueSword.instance.hurt = false;
+			// Only this soldier's sword stops hurting riders and the king once the slide ends.
+			BlueSword3.instance.hurt = false;
 		}
 
 		private void OnMouseDown()

@@ -42,7 +42,7 @@ public class RedBow : MonoBehaviour
         {
             if (game.instance.red && collision.gameObject.tag == "BluePlayer")
             {
-                BlueArcher.instance.BowSound++;
+                RedArcher.instance.BowSound++;
                 Instantiate(explosion, transform.position, transform.rotation);
                 Destroy(collision.gameObject);
                 Destroy(this.gameObject);
@@ -51,7 +51,7 @@ public class RedBow : MonoBehaviour
             }
             if (game.instance.red && collision.gameObject.tag == "BlueRider")
             {
-                BlueArcher.instance.BowSound++;
+                RedArcher.instance.BowSound++;
                 BlueRider.instance.blood--;
                 Destroy(this.gameObject);
                 BlueRider.instance.anim.SetBool("attacked", true);
@@ -60,7 +60,7 @@ public class RedBow : MonoBehaviour
             }
             if (game.instance.red && collision.gameObject.tag == "BlueKing")
             {
-                BlueArcher.instance.BowSound++;
+                RedArcher.instance.BowSound++;
                 BlueKing.instance.blood--;
                 Destroy(this.gameObject);
                 Instantiate(explosion, transform.position, transform.rotation);

@@ -302,5 +302,23 @@ namespace Tests
             Play.Wait(0.1f);
             Assert.Equal("Main", SceneManager.activeScene);
         }
+    
+        [Fact]
+        public void EachSoldierDisarmsItsOwnSwordAndEachArrowSoundsFromItsOwnArcher()
+        {
+            Play.Battle();
+            Play.Dash("BlueSodlier3");
+            Assert.False(BlueSword3.instance.hurt);
+            Assert.True(BlueSword.instance.hurt);
+            Play.Dash("BlueKing");
+            Play.Dash("BlueShielder");
+
+            AudioSource red = Play.Find("RedArcher").GetComponent<AudioSource>();
+            AudioSource blue = Play.Find("BlueArcher").GetComponent<AudioSource>();
+            Play.ArcherShoot("RedArcher", -4.4f);
+            Assert.Null(Play.Find("BlueSodlier3"));
+            Assert.Equal("bow", red.clip?.name);
+            Assert.Equal(0, blue.playCount);
+        }
     }
 }
