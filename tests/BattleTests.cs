@@ -11,20 +11,6 @@ namespace Tests
         static game Game => game.instance;
 
         [Fact]
-        public void LoadGameStartsTheBattleAfterTheTransition()
-        {
-            Play.Start();
-            Play.Click("LoadGame");
-            Assert.True(Play.Find("LevelLoader").GetComponent<Animator>().GetBool("Start"));
-            Play.Wait(0.9f);
-            Assert.Equal("Main", SceneManager.activeScene);
-            Play.Wait(0.2f);
-            Assert.Equal("Game", SceneManager.activeScene);
-            Assert.True(Game.blue);
-            Assert.Equal(18, Runtime.sceneObjects.Count(o => o.tag.EndsWith("Player") || o.tag.EndsWith("Rider") || o.tag.EndsWith("King")));
-        }
-
-        [Fact]
         public void TheMapChosenInMainIsLaidOut()
         {
             Play.Battle();
@@ -86,6 +72,7 @@ namespace Tests
         public void TurnsPassAfterThreeMovesOnePieceAimingAtATime()
         {
             Play.Battle();
+            Assert.Equal(18, Runtime.sceneObjects.Count(o => o.tag.EndsWith("Player") || o.tag.EndsWith("Rider") || o.tag.EndsWith("King")));
             Assert.True(Game.blue && !Game.red);
             Play.Click("BlueKing");
             Play.Click("BlueRider");

@@ -1,5 +1,6 @@
 using System.IO;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Tests
@@ -15,6 +16,21 @@ namespace Tests
             Assert.StartsWith("Choose_Camera position (5.50, 0.00, -10.00)", lines[0]);
             Assert.Equal("Application.Quit: the game quits.", lines[^1]);
             Assert.Equal(3, lines.Length);
+        }
+
+        [Theory]
+        [InlineData("LoadGame", "Game")]
+        [InlineData("Tell", "Tell")]
+        [InlineData("ToFootBall", "footBall")]
+        public void AMenuButtonPlaysTheTransitionThenLoadsItsScene(string button, string scene)
+        {
+            Play.Start();
+            Play.Click(button);
+            Assert.True(Play.Find("LevelLoader").GetComponent<Animator>().GetBool("Start"));
+            Play.Wait(0.9f);
+            Assert.Equal("Main", SceneManager.activeScene);
+            Play.Wait(0.2f);
+            Assert.Equal(scene, SceneManager.activeScene);
         }
 
         [Fact]

@@ -82,6 +82,25 @@ namespace Tests
             Wait(1f);
         }
 
+        /// <summary>
+        /// Football: presses and releases the player's button to show its stick, watches the stick
+        /// turn until it points that many degrees off the player's facing, then presses again (the
+        /// player turns that way, and shoots if it holds the ball) and holds the button that long.
+        /// </summary>
+        public static void Steer(string button, string player, float degrees, float hold)
+        {
+            Click(button);
+            string stick = Stick(player, "stick");
+            while (Math.Abs(Normal(Turn(stick) - Turn(player) - degrees)) > 1.5f)
+            {
+                Runtime.Step();
+            }
+            Runtime.Step();
+            Runtime.Press(Find(button));
+            Wait(hold);
+            Runtime.Release(Find(button));
+        }
+
         /// <summary>The name of a prefab that the piece's script holds in that field.</summary>
         static string Stick(string piece, string field)
         {
