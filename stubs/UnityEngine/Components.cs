@@ -13,23 +13,20 @@ namespace UnityEngine
         }
     }
 
-    public class AudioSource : Behaviour
+    public class AudioSource : Component
     {
         public AudioClip clip;
-
-        public bool isPlaying { get; private set; }
 
         /// <summary>Host part: how many times Play was called.</summary>
         public int playCount { get; private set; }
 
         public void Play()
         {
-            isPlaying = true;
             playCount++;
         }
     }
 
-    public class Animator : Behaviour
+    public class Animator : Component
     {
         Dictionary<string, bool> values = new Dictionary<string, bool>();
 

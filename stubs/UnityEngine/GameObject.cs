@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: GameObject, Component, Behaviour and MonoBehaviour.
+// Stand-in for the Unity engine: GameObject, Component and MonoBehaviour, with coroutine waits.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -107,12 +107,7 @@ namespace UnityEngine
         }
     }
 
-    public class Behaviour : Component
-    {
-        public bool enabled = true;
-    }
-
-    public class MonoBehaviour : Behaviour
+    public class MonoBehaviour : Component
     {
         internal bool started;
 

@@ -138,8 +138,6 @@ namespace UnityEngine
     {
         /// <summary>A fixed step of 1/60 s, so that runs repeat exactly.</summary>
         public static float deltaTime => Runtime.frameTime;
-
-        public static float time => (float)Runtime.time;
     }
 
     public class HideInInspector : Attribute

@@ -8,8 +8,6 @@ namespace UnityEngine
     {
         public virtual string name { get; set; }
 
-        public override string ToString() => name;
-
         /// <summary>Clones a GameObject with its children and components (see Clone).</summary>
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object =>
             (T)Instantiate((Object)original, position, rotation);

@@ -9,7 +9,7 @@ namespace UnityEngine
     }
 
     /// <summary>A circle in x and y (z is ignored) around its object's position.</summary>
-    public class Collider2D : Behaviour
+    public class Collider2D : Component
     {
         public float radius = 0.5f;
         public bool isTrigger;

@@ -23,7 +23,7 @@ namespace UnityEngine
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         internal static bool building;
 
-        public static int frameCount { get; private set; }
+        static int frameCount;
 
         /// <summary>Game time in seconds: frames run times the frame time.</summary>
         public static double time => frameCount / 60.0;
@@ -254,7 +254,7 @@ namespace UnityEngine
                     go.transform.position = new Vector3(p.x + body.velocity.x * frameTime, p.y + body.velocity.y * frameTime, p.z);
                 }
                 Collider2D collider = go.GetComponent<Collider2D>();
-                if (collider != null && collider.enabled)
+                if (collider != null)
                 {
                     colliders.Add(collider);
                 }

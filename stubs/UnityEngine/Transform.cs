@@ -37,7 +37,7 @@ namespace UnityEngine
                 }
                 Vector3 worldPosition = position;
                 Quaternion worldRotation = rotation;
-                SetParent(value, Vector3.one, Quaternion.identity);
+                SetParent(value, default, Quaternion.identity);
                 position = worldPosition;
                 rotation = worldRotation;
             }

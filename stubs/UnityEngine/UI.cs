@@ -23,12 +23,12 @@ namespace UnityEngine.Events
 
 namespace UnityEngine.UI
 {
-    public class Text : Behaviour
+    public class Text : Component
     {
         public string text = "";
     }
 
-    public class Button : Behaviour
+    public class Button : Component
     {
         public ButtonClickedEvent onClick = new ButtonClickedEvent();
 
