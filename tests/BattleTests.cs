@@ -251,7 +251,7 @@ namespace Tests
             Assert.Null(Play.Find("BlueArcherShoot"));
             Play.Dash("BlueKing");
             Play.Near(0f, -1.5f, "BlueKing");
-            Assert.Equal(3f, Game.Blueround + 1f);
+            Assert.Equal(2f, Game.Blueround);
         }
 
         [Fact]

@@ -12,11 +12,8 @@ namespace UnityEngine
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object =>
             (T)Instantiate((Object)original, position, rotation);
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            GameObject clone = Clone((GameObject)original, position, rotation);
-            return clone;
-        }
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) =>
+            Clone((GameObject)original, position, rotation);
 
         /// <summary>The object and its children leave the scene at the end of the frame.</summary>
         public static void Destroy(Object obj) => Destroy(obj, 0f);
