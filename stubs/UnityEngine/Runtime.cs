@@ -13,8 +13,10 @@ namespace UnityEngine
 {
     public static class Runtime
     {
+        const int framesPerSecond = 60;
+
         /// <summary>Game time of one frame, in seconds.</summary>
-        public const float frameTime = 1f / 60f;
+        public const float frameTime = 1f / framesPerSecond;
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
@@ -26,7 +28,7 @@ namespace UnityEngine
         static int frameCount;
 
         /// <summary>Game time in seconds: frames run times the frame time.</summary>
-        public static double time => frameCount / 60.0;
+        public static double time => frameCount / (double)framesPerSecond;
 
         /// <summary>The live objects of the scene, in the order they were made.</summary>
         public static IReadOnlyList<GameObject> sceneObjects => objects;
