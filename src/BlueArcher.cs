@@ -172,9 +172,11 @@ public class BlueArcher : MonoBehaviour
             this.GetComponent<AudioSource>().Play();
             instance.BowSound--;
         }
-        // Any blue piece sees BlueEnd, so each one resets and the round budget goes back to 3.
+        // Any blue piece sees BlueEnd, so each one resets (the archer's i to -1, as on red's side)
+        // and the round budget goes back to 3.
         if(game.instance.BlueEnd == true)
         {
+            i = -1;
             Sodliermove = true;
             game.instance.Blueround = 3;
         }

@@ -160,6 +160,15 @@ namespace Tests
             Assert.Null(Play.Find("RedBow"));
             Assert.NotNull(Play.Find("BlueShielder"));
             Assert.Equal(8f, Game.BlueCount);
+
+            // After the shot and red's turn, the blue archer offers its options again.
+            Play.Dash("RedSodlier");
+            Play.Dash("RedRider");
+            Play.Click("BlueArcher");
+            Play.Wait(0.1f);
+            Assert.NotNull(Play.Find("BlueArcherMove"));
+            Assert.NotNull(Play.Find("BlueArcherShoot"));
+            Assert.Equal(3f, Game.Blueround);
         }
 
         [Fact]
