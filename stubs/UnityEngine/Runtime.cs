@@ -50,7 +50,7 @@ namespace UnityEngine
             frameCount++;
             for (int n = 0; n < objects.Count; n++)
             {
-                foreach (MonoBehaviour behaviour in Behaviours(objects[n]))
+                foreach (MonoBehaviour behaviour in objects[n].GetComponents<MonoBehaviour>())
                 {
                     if (!behaviour.started)
                     {
@@ -65,10 +65,7 @@ namespace UnityEngine
             MoveBodies();
             foreach (GameObject go in objects.ToArray())
             {
-                foreach (MonoBehaviour behaviour in Behaviours(go))
-                {
-                    Send(behaviour, "Update");
-                }
+                Tell(go, "Update");
             }
             foreach (Coroutine routine in coroutines.ToArray())
             {
@@ -103,7 +100,7 @@ namespace UnityEngine
             {
                 Tell(go, "OnMouseDown");
             }
-            foreach (IPointerDownHandler handler in go.components.FindAll(c => c is IPointerDownHandler))
+            foreach (IPointerDownHandler handler in go.GetComponents<IPointerDownHandler>())
             {
                 handler.OnPointerDown(new PointerEventData());
             }
@@ -116,7 +113,7 @@ namespace UnityEngine
             {
                 Tell(go, "OnMouseUp");
             }
-            foreach (IPointerUpHandler handler in go.components.FindAll(c => c is IPointerUpHandler))
+            foreach (IPointerUpHandler handler in go.GetComponents<IPointerUpHandler>())
             {
                 handler.OnPointerUp(new PointerEventData());
             }
@@ -210,10 +207,7 @@ namespace UnityEngine
             }
             foreach (GameObject go in objects.ToArray())
             {
-                foreach (MonoBehaviour behaviour in Behaviours(go))
-                {
-                    Send(behaviour, "Awake");
-                }
+                Tell(go, "Awake");
             }
         }
 
@@ -233,10 +227,7 @@ namespace UnityEngine
         /// <summary>Awake for every script of a new tree.</summary>
         internal static void Wake(GameObject root)
         {
-            foreach (MonoBehaviour behaviour in Behaviours(root))
-            {
-                Send(behaviour, "Awake");
-            }
+            Tell(root, "Awake");
             foreach (Transform child in root.transform.children.ToArray())
             {
                 Wake(child.gameObject);
@@ -301,22 +292,9 @@ namespace UnityEngine
             }
         }
 
-        static List<MonoBehaviour> Behaviours(GameObject go)
-        {
-            var found = new List<MonoBehaviour>();
-            foreach (Component component in go.components)
-            {
-                if (component is MonoBehaviour behaviour)
-                {
-                    found.Add(behaviour);
-                }
-            }
-            return found;
-        }
-
         static void Tell(GameObject go, string message, params object[] args)
         {
-            foreach (MonoBehaviour behaviour in Behaviours(go))
+            foreach (MonoBehaviour behaviour in go.GetComponents<MonoBehaviour>())
             {
                 Send(behaviour, message, args);
             }
