@@ -73,13 +73,19 @@ namespace Tests
 
         static void Aim(string piece, string pointer, float degrees)
         {
-            while (Math.Abs(Normal(Turn(pointer) - Turn(piece) - degrees)) > 1f)
+            Swing(pointer, piece, degrees, 1f);
+            Click(piece);
+            Wait(1f);
+        }
+
+        /// <summary>Runs frames until the pointer is within the tolerance of that many degrees off the piece's facing, then one more.</summary>
+        static void Swing(string pointer, string piece, float degrees, float tolerance)
+        {
+            while (Math.Abs(Normal(Turn(pointer) - Turn(piece) - degrees)) > tolerance)
             {
                 Runtime.Step();
             }
             Runtime.Step();
-            Click(piece);
-            Wait(1f);
         }
 
         /// <summary>
@@ -90,12 +96,7 @@ namespace Tests
         public static void Steer(string button, string player, float degrees, float hold)
         {
             Click(button);
-            string stick = Stick(player, "stick");
-            while (Math.Abs(Normal(Turn(stick) - Turn(player) - degrees)) > 1.5f)
-            {
-                Runtime.Step();
-            }
-            Runtime.Step();
+            Swing(Stick(player, "stick"), player, degrees, 1.5f);
             Runtime.Press(Find(button));
             Wait(hold);
             Runtime.Release(Find(button));
