@@ -86,6 +86,8 @@ public class BlueAssasion : MonoBehaviour {
 				Sodliermove = false;
 				// -1 marks the move as spent; the pointer destroys itself when it sees this.
 				i = -1;
+				// Each dash arms the blade, so the move a kill gives back can hurt too; Stop disarms it.
+				BlueAssasionSword.instance.hurt = true;
 				StartCoroutine (Stop ());
 				StartCoroutine (Next ());
 				game.instance.Choose = false;

@@ -69,7 +69,8 @@ public class BlueBow : MonoBehaviour {
 			}
 	}
 	/// <summary>
-	/// Marks the archer's shot spent 1.1 s later, after the arrow's 1 s lifetime.
+	/// Marks the archer's shot spent 1.1 s later, after the arrow's 1 s lifetime; a fired arrow runs it
+	/// on the archer, as the arrow is gone by then.
 	/// </summary>
 	IEnumerator I()
     {
@@ -96,7 +97,7 @@ public class BlueBow : MonoBehaviour {
 
 			}
 			hurt = true;
-			StartCoroutine (I ());
+			BlueArcher.instance.StartCoroutine (I ());
 				Trail.enabled = true;
 				Destroy (gameObject, 1f);
 				move = true;

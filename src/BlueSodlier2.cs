@@ -123,8 +123,9 @@ public class BlueSodlier2 : MonoBehaviour
 		IEnumerator Next()
 		{
 			yield return new WaitForSeconds(0.6f);
-			// Only ends the turn with no moves left, or with one move left and one piece.
-			if (game.instance.Blueround == 0 || game.instance.Blueround == 1 && game.instance.BlueCount == 1)
+			// Ends the turn with no moves left, or when the only piece left has moved (two or one
+			// moves left).
+			if (game.instance.Blueround == 0 || game.instance.Blueround == 2 && game.instance.BlueCount == 1 || game.instance.Blueround == 1 && game.instance.BlueCount == 1)
 			{
 				game.instance.blue = false;
 				game.instance.red = true;

@@ -61,7 +61,7 @@ public class Camera : MonoBehaviour
 						this.v.y = Input.GetTouch(0).deltaPosition.y * Time.deltaTime;
 						// MoveSpeed defaults to -1, so a finger dragged upward moves the camera
 						// down, as if pulling the board.
-						this.m_CameraPosition += new Vector3(this.v.x, this.v.y, 0f) * this.MoveSpeed;
+						this.m_CameraPosition = base.transform.position + new Vector3(this.v.x, this.v.y, 0f) * this.MoveSpeed;
 						// Y is kept within 0..yMax (0..7), so a drag cannot scroll past either end
 						// of the board.
 						this.m_CameraPosition = new Vector3(0f, Mathf.Clamp(this.m_CameraPosition.y, 0f, this.yMax), -14.79633f);
@@ -92,7 +92,7 @@ public class Camera : MonoBehaviour
 					if (Input.GetTouch(0).phase == TouchPhase.Moved)
 					{
 						this.v.y = Input.GetTouch(0).deltaPosition.y * Time.deltaTime;
-						this.m_CameraPosition += new Vector3(this.v.x, this.v.y, 0f) * this.MoveSpeed;
+						this.m_CameraPosition = base.transform.position + new Vector3(this.v.x, this.v.y, 0f) * this.MoveSpeed;
 						this.m_CameraPosition = new Vector3(0f, Mathf.Clamp(this.m_CameraPosition.y, 0f, this.yMax), -14.79633f);
 						base.transform.position = this.m_CameraPosition;
 					}

@@ -32,19 +32,21 @@ public class LearnMenu : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Update starts a new stop coroutine every frame until the flag clears. The first one to
-        // finish ends the slide.
+        // A request starts the slide and one stop coroutine, then clears, so no stop is left over
+        // to cut the next slide short.
         if (isMenu == true)
         {
             Vector2 v = new Vector2(0, -1500f);
             GetComponent<Rigidbody2D>().velocity = v;
             StartCoroutine(stop());
+            isMenu = false;
         }
         if (disMenu == true)
         {
             Vector2 v = new Vector2(0, 1500f);
             GetComponent<Rigidbody2D>().velocity = v;
             StartCoroutine(stop());
+            disMenu = false;
         }
         // After the tutorial is finished, the panel is held at a fixed place and angle every
         // frame.

@@ -30,19 +30,21 @@ public class Menu : MonoBehaviour
 
 	private void Update()
 	{
-		// While a flag stays set, a fresh stop coroutine starts every frame, and the first one to
-		// finish ends the slide.
+		// A request starts the slide and one stop coroutine, then clears, so no stop is left over
+		// to cut the next slide short.
 		if (this.isMenu)
 		{
 			Vector2 velocity = new Vector2(0f, -1200f);
 			base.GetComponent<Rigidbody2D>().velocity = velocity;
 			base.StartCoroutine(this.stop());
+			this.isMenu = false;
 		}
 		if (this.disMenu)
 		{
 			Vector2 velocity2 = new Vector2(0f, 1200f);
 			base.GetComponent<Rigidbody2D>().velocity = velocity2;
 			base.StartCoroutine(this.stop());
+			this.disMenu = false;
 		}
 		// On a win the panel snaps to a fixed spot; for red it is rotated 180 degrees so it faces
 		// the red player.

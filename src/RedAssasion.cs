@@ -78,6 +78,8 @@ public class RedAssasion : MonoBehaviour
 					base.transform.Rotate(0f, 0f, -this.angle);
 				}
 				this.move = true;
+				// Each dash arms the sword, so the move a kill gives back can hurt too; Stop disarms it.
+				RedAssasionSword.instance.hurt = true;
 				base.StartCoroutine(this.Stop());
 				this.i = -1;
 				// Next starts before Redround is decremented, but it waits 0.6 seconds, so it sees

@@ -76,7 +76,8 @@ public class RedBow : MonoBehaviour
         }
     }
     /// <summary>
-    /// After 1.1 seconds the archer goes to state -1, ending its shot.
+    /// After 1.1 seconds the archer goes to state -1, ending its shot; a fired arrow runs this on
+    /// the archer, as the arrow is gone by then.
     /// </summary>
     IEnumerator I()
     {
@@ -104,7 +105,7 @@ public class RedBow : MonoBehaviour
                 GetComponent<AudioSource>().Play();
             }
             hurt = true;
-            StartCoroutine(I());
+            RedArcher.instance.StartCoroutine(I());
             Trail.enabled = true;
             // The arrow lives at most one second after release if it hits nothing.
             Destroy(this.gameObject, 1f);

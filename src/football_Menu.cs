@@ -39,15 +39,17 @@ public class football_Menu : MonoBehaviour
         {
             Vector2 v = new Vector2(3000, 0f);
             GetComponent<Rigidbody2D>().velocity = v;
-            // Update starts a new stop coroutine every frame until the flag clears. Only the first
-            // to finish matters; the later ones just zero the velocity again.
+            // The request starts one stop coroutine and clears, so no stop is left over to cut
+            // the next slide short.
             StartCoroutine(stop());
+            isMenu = false;
         }
         if (disMenu == true)
         {
             Vector2 v = new Vector2(-3000, 0f);
             GetComponent<Rigidbody2D>().velocity = v;
             StartCoroutine(stop());
+            disMenu = false;
         }
         // At the end of a match, or when time reaches 0, the panel is pinned at a fixed spot every
         // frame and overrides any sliding.

@@ -106,6 +106,20 @@ namespace Tests
         }
 
         [Fact]
+        public void TheTurnPassesOnceTheOnlyPieceLeftHasMoved()
+        {
+            Play.Battle();
+            // As if the other seven had fallen.
+            foreach (string piece in new[] { "BlueSodlier", "BlueSodlier1", "BlueSodlier3", "BlueArcher", "BlueRider", "BlueAssasion", "BlueShielder" })
+            {
+                Object.Destroy(Play.Find(piece));
+            }
+            Game.BlueCount = 1f;
+            Play.Dash("BlueSodlier2");
+            Assert.True(Game.red && !Game.blue);
+        }
+
+        [Fact]
         public void SwordsKillSoldiersWoundRidersAndTheAssassinKeepsItsMove()
         {
             Play.Battle();
@@ -134,6 +148,14 @@ namespace Tests
             Assert.Equal(6f, Game.RedCount);
             Play.Wait(1f);
             Assert.Null(Play.Find("explosion"));
+
+            // A kill at the very start of a dash: the move it gives back still hurts the king.
+            Play.Find("BlueSodlier3").transform.position = new Vector3(-1.3f, 9.6f, 0f);
+            Play.Find("BlueKing").transform.position = new Vector3(-1.3f, 3.5f, 0f);
+            Play.Dash("RedAssasion");
+            Assert.Null(Play.Find("BlueSodlier3"));
+            Play.Dash("RedAssasion");
+            Assert.Equal(2, BlueKing.instance.blood);
         }
 
         [Fact]
@@ -153,11 +175,15 @@ namespace Tests
             Assert.Equal(7f, Game.RedCount);
             Assert.Equal("bow", archer.clip.name);
             Assert.Null(Play.Find("BlueBow"));
+            Play.Wait(0.2f);
+            Assert.Equal(-1, BlueArcher.instance.i);
             Play.Dash("BlueSodlier3");
             Play.Dash("BlueKing");
 
             Play.ArcherShoot("RedArcher");
             Assert.Null(Play.Find("RedBow"));
+            Play.Wait(0.2f);
+            Assert.Equal(-1, RedArcher.instance.i);
             Assert.NotNull(Play.Find("BlueShielder"));
             Assert.Equal(8f, Game.BlueCount);
 
@@ -273,6 +299,14 @@ namespace Tests
             Assert.InRange(Play.At("Camera").y, 4.5f, 5.5f);
             Play.Wait(1f);
             Assert.Equal(7f, Play.At("Camera").y);
+            // A one-finger drag goes on from there: 60 pixels up in a frame moves it one unit down.
+            Input.SetAxis("Vertical", 0f);
+            Input.touches.Add(new Touch { phase = TouchPhase.Began });
+            Runtime.Step();
+            Input.touches[0] = new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(0f, 60f) };
+            Runtime.Step();
+            Input.touches.Clear();
+            Assert.Equal(6f, Play.At("Camera").y, 3);
             Input.SetAxis("Vertical", -1f);
             Play.Wait(1f);
             Assert.Equal(0f, Play.At("Camera").y);

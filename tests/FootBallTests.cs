@@ -134,7 +134,8 @@ namespace Tests
         {
             Kickoff();
             Play.Click("football_isMenu");
-            Play.Wait(1f);
+            // Closed soon after it stops: nothing left of the opening slide halts the way back.
+            Play.Wait(0.4f);
             Assert.InRange(Play.At("football_Menu").x, 540f, 570f);
             Play.Click("football_Menu_togame");
             Play.Wait(1f);
