@@ -21,14 +21,12 @@ public class Camera : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1f);
 		this.CameraMove = false;
-		yield break;
 	}
 
 	private IEnumerator stop()
 	{
 		yield return new WaitForSeconds(1f);
 		this.CameraMove = true;
-		yield break;
 	}
 
 	private void Update()

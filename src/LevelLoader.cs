@@ -23,7 +23,6 @@ public class LevelLoader : MonoBehaviour
 		this.anim.SetTrigger("Start");
 		yield return new WaitForSeconds(1f);
 		SceneManager.LoadScene("Game");
-		yield break;
 	}
 
 	private void Update()

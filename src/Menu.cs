@@ -25,7 +25,6 @@ public class Menu : MonoBehaviour
 		base.GetComponent<Rigidbody2D>().velocity = velocity;
 		this.isMenu = false;
 		this.disMenu = false;
-		yield break;
 	}
 
 	private void Update()

@@ -29,7 +29,6 @@ public class RedArcher : MonoBehaviour
 		yield return new WaitForSeconds(this.moveTime);
 		Vector2 velocity = new Vector2(0f, 0f);
 		base.GetComponent<Rigidbody2D>().velocity = velocity;
-		yield break;
 	}
 
 	private void OnMouseDown()
@@ -134,7 +133,6 @@ public class RedArcher : MonoBehaviour
 			game.instance.RedEnd = true;
 			game.instance.BlueEnd = false;
 		}
-		yield break;
 	}
 
 	private void Update()

@@ -31,7 +31,6 @@ public class RedAssasion : MonoBehaviour
 		Vector2 velocity = new Vector2(0f, 0f);
 		base.GetComponent<Rigidbody2D>().velocity = velocity;
 		RedAssasionSword.instance.hurt = false;
-		yield break;
 	}
 
 	private void OnMouseDown()
@@ -128,7 +127,6 @@ public class RedAssasion : MonoBehaviour
 			game.instance.RedEnd = true;
 			game.instance.BlueEnd = false;
 		}
-		yield break;
 	}
 
 	private void Update()
