@@ -6,7 +6,7 @@ public class Menu_quit : MonoBehaviour
 {
 	private void Start()
 	{
-		base.GetComponent<Button>().onClick.AddListener(new UnityEngine.Events.UnityAction(this.OnClick));
+		base.GetComponent<Button>().onClick.AddListener(this.OnClick);
 	}
 
 	private void OnClick()

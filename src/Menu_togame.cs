@@ -5,7 +5,7 @@ public class Menu_togame : MonoBehaviour
 {
 	private void Start()
 	{
-		base.GetComponent<Button>().onClick.AddListener(new UnityEngine.Events.UnityAction(this.OnClick));
+		base.GetComponent<Button>().onClick.AddListener(this.OnClick);
 	}
 
 	private void OnClick()
