@@ -37,17 +37,14 @@ public class Camera : MonoBehaviour
 		{
 			if (this.CameraMove)
 			{
-				Vector2 velocity = new Vector2(0f, -1f);
-				base.GetComponent<Rigidbody2D>().velocity = velocity * 10f;
+				base.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, -1f) * 10f;
 				// A new coroutine starts every frame while the flag holds, so the slide lasts
 				// about one second after the first frame.
 				base.StartCoroutine(this.Stop());
 			}
 			else
 			{
-				float axis = Input.GetAxis("Vertical");
-				Vector2 velocity2 = new Vector2(0f, axis);
-				base.GetComponent<Rigidbody2D>().velocity = velocity2 * 10f;
+				base.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, Input.GetAxis("Vertical")) * 10f;
 				if (Input.touchCount == 1)
 				{
 					if (Input.GetTouch(0).phase == TouchPhase.Began)
@@ -72,15 +69,12 @@ public class Camera : MonoBehaviour
 		{
 			if (!this.CameraMove)
 			{
-				Vector2 velocity3 = new Vector2(0f, 1f);
-				base.GetComponent<Rigidbody2D>().velocity = velocity3 * 10f;
+				base.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, 1f) * 10f;
 				base.StartCoroutine(this.stop());
 			}
 			else
 			{
-				float axis2 = Input.GetAxis("Vertical");
-				Vector2 velocity4 = new Vector2(0f, axis2);
-				base.GetComponent<Rigidbody2D>().velocity = velocity4 * 10f;
+				base.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, Input.GetAxis("Vertical")) * 10f;
 				if (Input.touchCount == 1)
 				{
 					if (Input.GetTouch(0).phase == TouchPhase.Began)

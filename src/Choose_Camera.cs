@@ -22,13 +22,11 @@ public class Choose_Camera : MonoBehaviour
 		base.transform.position = new Vector3(Mathf.Clamp(base.transform.position.x, 0f, 5.5f), 0f, -10f);
 		if (this.right)
 		{
-			Vector2 velocity = new Vector2(20f, 0f);
-			base.GetComponent<Rigidbody2D>().velocity = velocity;
+			base.GetComponent<Rigidbody2D>().velocity = new Vector2(20f, 0f);
 		}
 		if (this.left)
 		{
-			Vector2 velocity2 = new Vector2(-20f, 0f);
-			base.GetComponent<Rigidbody2D>().velocity = velocity2;
+			base.GetComponent<Rigidbody2D>().velocity = new Vector2(-20f, 0f);
 		}
 	}
 

@@ -21,8 +21,7 @@ public class Menu : MonoBehaviour
 	private IEnumerator stop()
 	{
 		yield return new WaitForSeconds(0.34f);
-		Vector2 velocity = new Vector2(0f, 0f);
-		base.GetComponent<Rigidbody2D>().velocity = velocity;
+		base.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, 0f);
 		this.isMenu = false;
 		this.disMenu = false;
 	}
@@ -33,15 +32,13 @@ public class Menu : MonoBehaviour
 		// to cut the next slide short.
 		if (this.isMenu)
 		{
-			Vector2 velocity = new Vector2(0f, -1200f);
-			base.GetComponent<Rigidbody2D>().velocity = velocity;
+			base.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, -1200f);
 			base.StartCoroutine(this.stop());
 			this.isMenu = false;
 		}
 		if (this.disMenu)
 		{
-			Vector2 velocity2 = new Vector2(0f, 1200f);
-			base.GetComponent<Rigidbody2D>().velocity = velocity2;
+			base.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, 1200f);
 			base.StartCoroutine(this.stop());
 			this.disMenu = false;
 		}

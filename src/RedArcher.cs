@@ -27,8 +27,7 @@ public class RedArcher : MonoBehaviour
 	private IEnumerator Stop()
 	{
 		yield return new WaitForSeconds(this.moveTime);
-		Vector2 velocity = new Vector2(0f, 0f);
-		base.GetComponent<Rigidbody2D>().velocity = velocity;
+		base.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, 0f);
 	}
 
 	private void OnMouseDown()
@@ -72,8 +71,7 @@ public class RedArcher : MonoBehaviour
 					this.i = -1;
 					// The launch goes opposite to the offset from the unit to the aiming marker,
 					// scaled by 20.
-					Vector2 velocity = new Vector2(-this.MoveX, -this.MoveY);
-					base.GetComponent<Rigidbody2D>().velocity = velocity * 20f;
+					base.GetComponent<Rigidbody2D>().velocity = new Vector2(-this.MoveX, -this.MoveY) * 20f;
 					// The sign of the marker's swing counter picks which way to turn by the
 					// measured angle.
 					if (RedArcherdirection.instance.i > 0)
@@ -101,8 +99,7 @@ public class RedArcher : MonoBehaviour
 	{
 		if (collision.gameObject.tag == "wall" || collision.gameObject.tag == "BlueShield")
 		{
-			Vector2 velocity = new Vector2(0f, 0f);
-			base.GetComponent<Rigidbody2D>().velocity = velocity;
+			base.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, 0f);
 		}
 		if (collision.gameObject.tag == "river")
 		{

@@ -28,8 +28,7 @@ public class RedAssasion : MonoBehaviour
 	private IEnumerator Stop()
 	{
 		yield return new WaitForSeconds(this.moveTime);
-		Vector2 velocity = new Vector2(0f, 0f);
-		base.GetComponent<Rigidbody2D>().velocity = velocity;
+		base.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, 0f);
 		RedAssasionSword.instance.hurt = false;
 	}
 
@@ -65,8 +64,7 @@ public class RedAssasion : MonoBehaviour
 			{
 				base.GetComponent<AudioSource>().Play();
 				this.anim.SetBool("attack", false);
-				Vector2 velocity = new Vector2(-this.MoveX, -this.MoveY);
-				base.GetComponent<Rigidbody2D>().velocity = velocity * 20f;
+				base.GetComponent<Rigidbody2D>().velocity = new Vector2(-this.MoveX, -this.MoveY) * 20f;
 				// The swing state of the marker, not its counter, picks the turn direction here.
 				if (!RedAssasiondirection.instance.romate)
 				{
@@ -95,8 +93,7 @@ public class RedAssasion : MonoBehaviour
 	{
 		if (collision.gameObject.tag == "wall" || collision.gameObject.tag == "BlueShield")
 		{
-			Vector2 velocity = new Vector2(0f, 0f);
-			base.GetComponent<Rigidbody2D>().velocity = velocity;
+			base.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, 0f);
 		}
 		if (collision.gameObject.tag == "river")
 		{
