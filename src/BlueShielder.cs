@@ -85,7 +85,7 @@ public class BlueShielder : MonoBehaviour
 					{
 						anim.SetBool("choose", true);
 						move = false;
-						GameObject emy = Instantiate(stick, Spawn.position, Spawn.rotation) as GameObject;
+						Instantiate(stick, Spawn.position, Spawn.rotation);
 						i++;
 						game.instance.Choose = true;
 					}

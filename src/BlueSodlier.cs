@@ -68,7 +68,7 @@ public class BlueSodlier : MonoBehaviour
 				if (i == 0 && game.instance.Choose == false)
 				{
 					move = false;
-					GameObject emy = Instantiate(stick, Spawn.position, Spawn.rotation) as GameObject;
+					Instantiate(stick, Spawn.position, Spawn.rotation);
 					i++;
 					game.instance.Choose = true;
 				}

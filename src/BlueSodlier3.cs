@@ -71,7 +71,7 @@ public class BlueSodlier3 : MonoBehaviour
 				if (i == 0 && game.instance.Choose == false)
 				{
 					move = false;
-					GameObject emy = Instantiate(stick, Spawn.position, Spawn.rotation) as GameObject;
+					Instantiate(stick, Spawn.position, Spawn.rotation);
 					i++;
 					game.instance.Choose = true;
 				}

@@ -81,7 +81,7 @@ public class RedKing : MonoBehaviour
             {
                 anim.SetBool("choose", true);
                 move = false;
-                GameObject Stick = Instantiate(stick, Spawn.position, Spawn.rotation) as GameObject;
+                Instantiate(stick, Spawn.position, Spawn.rotation);
                 i++;
                 game.instance.Choose = true;
             }
