@@ -134,7 +134,7 @@ public class RedArcher : MonoBehaviour
 
 	private void Update()
 	{
-		// BowSound is a one-shot request, most likely set by other code, that plays the second
+		// BowSound is a one-shot request, raised when RedBow's arrow hits, that plays the second
 		// clip and counts back down to 0.
 		if (this.BowSound == 1)
 		{
